@@ -62,4 +62,28 @@ namespace System.Diagnostics.CodeAnalysis
         /// </summary>
         public DoesNotReturnAttribute() { }
     }
+
+    /// <summary>Specifies that the method or property will ensure that the listed field and property members have non-null values when returning with the specified return value condition.</summary>
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Property, Inherited = false, AllowMultiple = true)]
+    [ExcludeFromCodeCoverage]
+    [DebuggerNonUserCode]
+    internal sealed class MemberNotNullWhenAttribute : Attribute
+    {
+        /// <summary>
+        /// Names the members that are not null when the marked member returns the given value.
+        /// </summary>
+        /// <param name="returnValue">return value condition</param>
+        /// <param name="members">field and property members</param>
+        public MemberNotNullWhenAttribute(bool returnValue, params string[] members)
+        {
+            ReturnValue = returnValue;
+            Members = members;
+        }
+
+        /// <summary>Gets the return value condition.</summary>
+        public bool ReturnValue { get; }
+
+        /// <summary>Gets field or property member names.</summary>
+        public string[] Members { get; }
+    }
 }
