@@ -179,13 +179,11 @@ namespace Sellerix.Logger
         /// <summary>
         /// Log error message
         /// </summary>
-        /// <param name="list">object</param>
+        /// <param name="obj">object</param>
         [System.Obsolete("Please use method Error")]
-        public static void e(object list)
+        public static void e(object obj)
         {
-            // Despite the parameter name, any object is accepted and written with its ToString
-            // value.
-            InternalLog.ByLevel(LogLevel.Error, list);
+            InternalLog.ByLevel(LogLevel.Error, obj);
         }
 
         /// <summary>
